@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -120,19 +121,27 @@ namespace SyleLia.Tests
         }
 
         [Fact]
-        public void DismWithoutTheKitAsksToCopyIt()
+        public void DismAndBuildWithoutTheKitAskToCopyIt()
         {
+            const string askToCopy = "Log into 'telririo install' account, copy entire 'New PC Setup' folder to desktop";
             var form = Open();
+            var output = Get<TextBox>(form, "tbOutput");
             Directory.Move(Kit, Kit + ".away");
             try
             {
                 Click(form, "btnDISM");
+                Assert.StartsWith(askToCopy, output.Text);
+                Click(form, "btnBuild");
+                Assert.StartsWith(askToCopy, output.Text);
+                Assert.Contains("Reminder:", output.Text);
             }
             finally
             {
+                // the scripts Build started find no kit, and so leave no lines for the other tests
+                foreach (var pwsh in Process.GetProcesses().Where(p => p.ProcessName.EndsWith("pwsh")))
+                    pwsh.WaitForExit();
                 Directory.Move(Kit + ".away", Kit);
             }
-            Assert.StartsWith("Log into 'telririo install' account, copy entire 'New PC Setup' folder to desktop", Get<TextBox>(form, "tbOutput").Text);
         }
     }
 }

@@ -43,6 +43,7 @@ namespace SyleLia
 
         private void btnBuild_Click(object sender, EventArgs e) // clicking build button
         {
+            tbOutput.Text = "";  // cleared first, so ErrorOutput's text from the steps below stays shown
             string path = "C:\\Users\\telririo install\\Desktop\\New PC Setup\\Batches\\ShellSetup\\AllowPSScripts.ps1";
             RunPSFile(path); // allows User to be able to run PS scripts
             path = "C:\\Users\\telririo install\\Desktop\\New PC Setup\\Batches\\ADSetup.ps1";
@@ -64,14 +65,13 @@ namespace SyleLia
             path += GetPathEnd(dlComputer.Text, remote);
             RunAsAdmin(path); // runs batch files as admin
 
-            tbOutput.Text = "";
             if (dlComputer.Text == "Sign")
             {
                 tbOutput.Text += "IMPORTANT: Update URL of chrome links and enable 'Auto Power On after power loss' in BIOS!\r\n\r\n";
             }
 
-            // GetSerial runs Serial.bat again here, and on failure it overwrites tbOutput with the
-            // error text before this line appends to it.
+            // GetSerial runs Serial.bat again here. tbOutput is read before it runs, so the error
+            // text it sets on failure is replaced; the same failure already showed it in MakePSFile.
             tbOutput.Text += "Reminder: Update user name in Active Directory description AND OneNote serial and PC number. \r\n\r\nMove " + Environment.MachineName + " from Computers to Workstations in Active Directory.\r\n\r\nS/N: " + GetSerial();
         }
 
@@ -134,6 +134,7 @@ namespace SyleLia
                 cmd.Start();
                 output = cmd.StandardOutput.ReadToEnd();
                 cmd.WaitForExit();
+                cmd.Dispose();
                 string text = output.Trim();
                 // The serial is taken as the last space-separated word of the output, e.g.
                 // "SerialNumber  ABC123" gives "ABC123". Output with no space makes LastIndexOf
@@ -200,6 +201,7 @@ namespace SyleLia
                 // Start does not wait, so the batch file may still be running when the caller
                 // moves on.
                 proc.Start();
+                proc.Dispose();
             }
             catch
             {
@@ -209,7 +211,7 @@ namespace SyleLia
 
         private void ErrorOutput() // prints out what the user needs to do in order to successfully run everything
         {
-            tbOutput.Text = "Log into 'telririo install' account, copy entire 'New PC Setup' folder to desktop, and / or click 'Yes' when asked to allow to run.";
+            tbOutput.Text = "Log into 'telririo install' account, copy entire 'New PC Setup' folder to desktop, and / or click 'Yes' when asked to allow to run.\r\n\r\n";
         }
 
         private void InstallRSAT() // installs RSAT - not used unless new EA laptops do not come with RSAT automatically
@@ -243,9 +245,9 @@ namespace SyleLia
                 }
                 RenameFile();  // renames file from ADSetup.txt to ADSetup.ps1
             }
-            catch (Exception e)
+            catch
             {
-                Console.WriteLine(e.ToString());
+                ErrorOutput();
             }
         }
 
@@ -266,19 +268,18 @@ namespace SyleLia
         {
             try
             {
-                // With UseShellExecute false the "runas" verb is ignored, so PowerShell runs at
-                // this process's own privilege level; Start also returns without waiting, so the
-                // next script can begin before this one finishes.
+                // The "runas" verb only raises elevation with shell execute on; Start returns
+                // without waiting, so the next script can begin before this one finishes.
                 ProcessStartInfo startInfo = new ProcessStartInfo()
                 {
                     FileName = "powershell.exe",
                     Verb = "runas",
                     Arguments = "-NoProfile -ExecutionPolicy unrestricted -file " +
                         "\"" + path + "\"",
-                    UseShellExecute = false,
+                    UseShellExecute = true,
                 };
 
-                Process.Start(startInfo);
+                Process.Start(startInfo)?.Dispose();
             }
             catch
             {

@@ -138,8 +138,8 @@ namespace SyleLia.Tests
             finally
             {
                 // the scripts Build started find no kit, and so leave no lines for the other tests
-                foreach (var pwsh in Process.GetProcesses().Where(p => p.ProcessName.EndsWith("pwsh")))
-                    pwsh.WaitForExit();
+                foreach (var process in Process.GetProcesses())
+                    try { if (process.ProcessName.EndsWith("pwsh")) process.WaitForExit(); } catch (InvalidOperationException) { }
                 Directory.Move(Kit + ".away", Kit);
             }
         }
